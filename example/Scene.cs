@@ -13,6 +13,7 @@ public class Scene
 	public GUIText text, bot;
 	public AudioSource source;
 	MonoBehaviour[] scripts;
+	public float frameTime = 0.02f;
 
 	public Scene(bool soundoff)
 	{
@@ -47,7 +48,7 @@ public class Scene
 
 	public string Frame(string line)
 	{
-		Time.deltaTime = 0.02f;
+		Time.deltaTime = frameTime;
 		List<Touch> touches = new List<Touch>();
 		Input.keysDown.Clear();
 		foreach (string word in line.Split(' ', StringSplitOptions.RemoveEmptyEntries))
@@ -67,7 +68,11 @@ public class Scene
 		}
 		Input.touches = touches.ToArray();
 		Send("Update");
-		Send("OnGUI");
+		foreach (EventType type in new[] { EventType.Layout, EventType.Repaint })
+		{
+			Event.current = new Event { type = type };
+			Send("OnGUI");
+		}
 		string shown = string.Format(CultureInfo.InvariantCulture, "{0} | {1} | character {2:0.00} | bottle {3:0.00} | sounds {4} | high {5}",
 			text.text, bot.text, character.position.y, bottle.position.y, source.oneShots, PlayerPrefs.GetFloat("high"));
 		if (Application.levelToLoad is int level)

@@ -21,7 +21,7 @@ public class touch : MonoBehaviour {
 				
 			{
 					character.rigidbody2D.velocity = new Vector2(0,0); 
-					character.Translate(transform.up *20* Time.deltaTime); //เด้ง
+					character.Translate(transform.up *20* Time.fixedDeltaTime); //เด้ง
 					// Needs an AudioSource on this object.
 					audio.PlayOneShot (tap); //เสียงตบ
 				
@@ -32,12 +32,12 @@ public class touch : MonoBehaviour {
 	}
 
 	void OnGUI() {
-		if(Input.GetKeyDown("up")) //กดสัมผัส
+		if(Input.GetKeyDown("up") && Event.current.type == EventType.Repaint) //กดสัมผัส
 		{
 			
 			character.rigidbody2D.velocity = new Vector2(0,0);
 			// The key hop is half the touch hop: 10 against 20.
-			character.Translate(transform.up *10* Time.deltaTime);
+			character.Translate(transform.up *10* Time.fixedDeltaTime);
 			audio.PlayOneShot (tap); //เสียงตบ
 		}
 	}

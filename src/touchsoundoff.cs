@@ -20,7 +20,7 @@ public class touchsoundoff : MonoBehaviour {
 			{
 				// Zeroing velocity first makes every hop the same height whatever the fall speed.
 				character.rigidbody2D.velocity = new Vector2(0,0);
-				character.Translate(transform.up *20* Time.deltaTime);
+				character.Translate(transform.up *20* Time.fixedDeltaTime);
 				
 			}		
 			
@@ -28,13 +28,13 @@ public class touchsoundoff : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// OnGUI can run several times a frame, yet GetKeyDown is true for the whole frame.
+	/// OnGUI can run several times a frame, yet GetKeyDown is true for the whole frame, so only the Repaint pass hops.
 	/// </summary>
 	void OnGUI() {
-		if(Input.GetKeyDown("up"))
+		if(Input.GetKeyDown("up") && Event.current.type == EventType.Repaint)
 		{
 			character.rigidbody2D.velocity = new Vector2(0,0);
-			character.Translate(transform.up *20* Time.deltaTime);
+			character.Translate(transform.up *20* Time.fixedDeltaTime);
 			
 		}
 	} 

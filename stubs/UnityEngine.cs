@@ -63,6 +63,15 @@ namespace UnityEngine
 	public static class Time
 	{
 		public static float deltaTime;
+		public static float fixedDeltaTime = 0.02f;
+	}
+
+	public enum EventType { Layout, Repaint }
+
+	public class Event
+	{
+		public static Event current;
+		public EventType type;
 	}
 
 	public enum TouchPhase { Began, Stationary, Ended }

@@ -15,6 +15,7 @@ public class GameTests
 	[Fact]
 	public void EachNewTouchHopsWithATap()
 	{
+		scene.frameTime = 0.005f;
 		scene.character.rigidbody2D.velocity = new Vector2(0, -5);
 		Assert.EndsWith("character 0.80 | bottle 0.00 | sounds 2 | high 0", scene.Frame("touch touch"));
 		Assert.Equal(0, scene.character.rigidbody2D.velocity.y);
@@ -24,6 +25,7 @@ public class GameTests
 	[Fact]
 	public void UpKeyHopsHalfAsHighWithATap()
 	{
+		scene.frameTime = 0.005f;
 		scene.character.rigidbody2D.velocity = new Vector2(0, -5);
 		Assert.Contains("character 0.20 | bottle 0.00 | sounds 1", scene.Frame("key:up"));
 		Assert.Equal(0, scene.character.rigidbody2D.velocity.y);
@@ -34,6 +36,7 @@ public class GameTests
 	public void SoundOffHopsTheSameOnTouchAndKey()
 	{
 		scene = new Scene(true);
+		scene.frameTime = 0.005f;
 		Assert.Contains("character 0.40 | bottle 0.00 | sounds 0", scene.Frame("touch"));
 		Assert.Contains("character 0.80 | bottle 0.00 | sounds 0", scene.Frame("key:up"));
 		Assert.Contains("character 0.80 | bottle 0.00 | sounds 0", scene.Frame("hold key:down"));
