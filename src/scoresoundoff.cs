@@ -26,9 +26,9 @@ public class scoresoundoff : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Unity passes the level index here; it is not a score value.
+	/// Unity passes the level index here.
 	/// </summary>
-	void OnLevelWasLoaded (int score)
+	void OnLevelWasLoaded (int level)
 	{
 		scores = 0;		//คะแนนเป็น 0
 		bottles = 0;	//ขวดเป็น 0
